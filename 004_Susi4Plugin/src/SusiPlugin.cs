@@ -1,0 +1,29 @@
+namespace Susi4.Plugin
+{
+    public class SusiPlugin : SusiPluginTemplate
+    {
+        public SusiPlugin(string path)
+            : base(path)
+        {
+            myName = "GPIO";
+            myMainInterface = new ctlMain();
+        }
+
+        public override void OnCreate()
+        {
+            // Settings take precedence: when hidden, the panel's hardware check is skipped and the
+            // module is disabled.
+            if (Host.Config.HideGPIO)
+            {
+                myEnable = false;
+            }
+            else
+            {
+                ctlMain main = MainInterface as ctlMain;
+                // No pins found on the hardware also disables the module.
+                if (!main.Available)
+                    myEnable = false;
+            }
+        }
+    }
+}

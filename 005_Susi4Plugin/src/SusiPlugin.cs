@@ -1,0 +1,31 @@
+using System;
+
+namespace Susi4.Plugin
+{
+    public class SusiPlugin:SusiPluginTemplate 
+    {
+        public SusiPlugin(String path)
+            :base(path)
+        {
+            myName = "Smart Fan"; 
+            myMainInterface = new ctlMain(); 
+        }
+
+        public override void OnCreate()
+        {
+            // Settings that hide fan control disable the plug-in before the hardware is checked.
+            if (Host.Config.HideSmartFan)
+            {
+                myEnable = false;
+            }
+            else
+            {
+                // View is the ctlMain created in the constructor, so this cast succeeds unless
+                // MainInterface returns something else.
+                ctlMain View = MainInterface as ctlMain;
+                if (!View.Available)
+                    myEnable = false;
+            }
+        }
+    }
+}
