@@ -19,9 +19,8 @@ namespace Susi4.Plugin
             }
             else
             {
-                ctlMain main = MainInterface as ctlMain;
                 // No pins found on the hardware also disables the module.
-                if (!main.Available)
+                if (!(MainInterface as ctlMain).Available)
                     myEnable = false;
             }
         }

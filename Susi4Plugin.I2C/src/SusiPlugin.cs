@@ -26,8 +26,7 @@ namespace Susi4.Plugin
 			{
 				// The cast is non-null because the constructor always assigns a ctlMain as the
 				// main interface.
-				var c = MainInterface as ctlMain;
-				if (!c.Available)
+				if (!(MainInterface as ctlMain).Available)
 				{
 					myEnable = false;
 				}

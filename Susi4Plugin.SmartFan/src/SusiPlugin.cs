@@ -20,10 +20,8 @@ namespace Susi4.Plugin
             }
             else
             {
-                // View is the ctlMain created in the constructor, so this cast succeeds unless
-                // MainInterface returns something else.
-                ctlMain View = MainInterface as ctlMain;
-                if (!View.Available)
+                // MainInterface is the ctlMain created in the constructor, so this cast succeeds.
+                if (!(MainInterface as ctlMain).Available)
                     myEnable = false;
             }
         }
