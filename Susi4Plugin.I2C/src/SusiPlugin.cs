@@ -1,6 +1,3 @@
-using System.Windows.Forms;
-using SusiCommon;
-
 namespace Susi4.Plugin
 {
 	public class SusiPlugin : SusiPluginTemplate

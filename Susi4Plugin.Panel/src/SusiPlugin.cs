@@ -1,5 +1,3 @@
-using Susi4;
-using Susi4.Plugin;
 using Susi4.VGA;
 
 namespace Susi4.Plugin {
