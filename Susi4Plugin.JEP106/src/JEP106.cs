@@ -12,7 +12,7 @@ namespace Susi4.Plugin
     class JEP106 
     {
         /// <summary>
-        /// Keys are 16-bit values held in a uint. In the entries shown, each group of rows shares
+        /// Keys are 16-bit values held in a uint. In the table, each group of rows shares
         /// one low byte and the high byte changes from row to row. For example, 384 = 0x0180 has
         /// high byte 0x01 and low byte 0x80, and 257 = 0x0101 has high byte 0x01 and low byte 0x01.
         /// A caller must build its lookup value with the same byte layout, or every lookup falls
